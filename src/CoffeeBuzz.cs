@@ -280,12 +280,12 @@ namespace CoffeeBuzz
         private static string assemblyGuid;
         #endregion
 
-        #region Properties (Private)
+        #region Properties (Internal)
         /// <summary>
         /// Built once and cached: assembly GUID plus user domain and name, so each signed-in user
         /// gets a separate pipe name.
         /// </summary>
-        private static string AssemblyGuid
+        internal static string AssemblyGuid
         {
             get
             {
