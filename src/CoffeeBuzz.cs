@@ -261,9 +261,8 @@ namespace CoffeeBuzz
                 tsMenuItem.Checked = true;
                 this.timer.Start();
 
-                // When the whole-minutes part is zero the figure shown is seconds under the word
-                // "minutes"; for 90 minutes TotalMinutes shows 90.
-                CoffeeBuzzKit.Buzzed($"Computer has been Buzzed and will Buzz Out in {(!expireTime.Minutes.Equals(0) ? expireTime.TotalMinutes : expireTime.TotalSeconds)} minutes!");
+                // TotalMinutes names the whole span, so whole hours read 60 and 90 minutes too.
+                CoffeeBuzzKit.Buzzed($"Computer has been Buzzed and will Buzz Out in {expireTime.TotalMinutes} minutes!");
             }
             internal void StopTimedBuzz(ToolStripMenuItem tsMenuItem)
             {
