@@ -22,7 +22,8 @@ namespace CoffeeBuzz.Tests
 
         private static ToolStripMenuItem Item(string name) => (ToolStripMenuItem)Program.trayMenu.Items[name];
 
-        private static ToolStripMenuItem[] TimedItems() => new[] { 30, 60, 90 }.Select(minutes => Item($"Get a {minutes} Minute Buzz")).ToArray();
+        /// <summary>The check marks of the 30, 60 and 90 minute items.</summary>
+        private static bool[] TimedChecks() => new[] { 30, 60, 90 }.Select(minutes => Item($"Get a {minutes} Minute Buzz").Checked).ToArray();
 
         /// <summary>
         /// Runs open, which shows a dialog of type T; once the dialog is up, read runs on it and
@@ -79,14 +80,14 @@ namespace CoffeeBuzz.Tests
         public void TimedBuzzChecksOneItemAndNamesItsMinutes()
         {
             Item("Get a 60 Minute Buzz").PerformClick();
-            Assert.AreEqual(new[] { false, true, false }, TimedItems().Select(item => item.Checked).ToArray());
+            Assert.AreEqual(new[] { false, true, false }, TimedChecks());
             Assert.AreEqual("Computer has been Buzzed and will Buzz Out in 60 minutes!", Program.trayIcon.BalloonTipText);
 
             Item("Get a 30 Minute Buzz").PerformClick();
-            Assert.AreEqual(new[] { true, false, false }, TimedItems().Select(item => item.Checked).ToArray());
+            Assert.AreEqual(new[] { true, false, false }, TimedChecks());
 
             Item("Get Buzzed!").PerformClick();
-            Assert.AreEqual(new[] { false, false, false }, TimedItems().Select(item => item.Checked).ToArray());
+            Assert.AreEqual(new[] { false, false, false }, TimedChecks());
             Assert.AreEqual("Get Buzzed!", Item("Get Buzzed!").Text);
         }
 
