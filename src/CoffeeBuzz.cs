@@ -176,8 +176,8 @@ namespace CoffeeBuzz
                 bTimer = null;
             }
             
-            // BuzzedOut also runs from timer Elapsed on a pool thread, so clearing the menu check
-            // marks has to be marshalled to the UI thread.
+            // Should BuzzedOut run off the UI thread, clearing the menu check marks is marshalled
+            // to it.
             if (Program.trayMenu.InvokeRequired)
             {
                 Program.trayMenu.Invoke(new MethodInvoker(() =>
@@ -240,13 +240,13 @@ namespace CoffeeBuzz
 
             #region Constructors (Internal)
             /// <summary>
-            /// A single-shot timer; when it fires it calls BuzzedOut, which clears the check mark
-            /// and ends the buzz.
+            /// A single-shot timer; when it fires it calls BuzzedOut on the tray menu's thread, which
+            /// clears the check mark and ends the buzz.
             /// </summary>
             internal TimedBuzz(int expireTimeinMinutes)
             {
                 this.expireTime = TimeSpan.FromMinutes(expireTimeinMinutes);
-                this.timer = new System.Timers.Timer() { Interval = expireTime.TotalMilliseconds, AutoReset = false, Enabled = false };
+                this.timer = new System.Timers.Timer() { Interval = expireTime.TotalMilliseconds, AutoReset = false, Enabled = false, SynchronizingObject = Program.trayMenu };
                 this.timer.Elapsed += (s, e) => CoffeeBuzzKit.BuzzedOut();
             }
             #endregion
@@ -313,9 +313,10 @@ namespace CoffeeBuzz
                 pipeServer = (NamedPipeServerStream)asyncResult.AsyncState;
                 pipeServer.EndWaitForConnection(asyncResult);
 
-                // Only a first byte of 42 triggers a buzz; any other byte, or -1 when the client
-                // closes without writing, is ignored.
-                if (pipeServer.ReadByte().Equals(42)) CoffeeBuzzKit.Buzzed();
+                // Only a first byte of 42 triggers a buzz, handed to the UI thread that holds the tray
+                // and the execution state; any other byte, or -1 when the client closes without
+                // writing, is ignored.
+                if (pipeServer.ReadByte().Equals(42)) Program.trayMenu.Invoke(new MethodInvoker(() => CoffeeBuzzKit.Buzzed()));
 
                 pipeServer.Close();
                 // Each instance serves exactly one connection; a new listener is created here so

@@ -51,6 +51,9 @@ namespace CoffeeBuzz
         internal static void BuildTray()
         {
             Program.trayMenu = new ContextMenuStrip();
+            // The menu's handle is made here, on the UI thread, so the pipe and the timed buzzes
+            // can hand their work to that thread before the menu is first shown.
+            IntPtr trayMenuHandle = Program.trayMenu.Handle;
 
             ToolStripMenuItem buzzItem = new ToolStripMenuItem("Get Buzzed!", new Icon(CoffeeBuzz.Properties.Resources.CoffeeCup_Full, 256, 256).ToBitmap(), (s, e) => CoffeeBuzzKit.DetermineClick(s))
             {

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.IO.Pipes;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using NUnit.Framework;
@@ -24,6 +25,19 @@ namespace CoffeeBuzz.Tests
 
         /// <summary>The check marks of the 30, 60 and 90 minute items.</summary>
         private static bool[] TimedChecks() => new[] { 30, 60, 90 }.Select(minutes => Item($"Get a {minutes} Minute Buzz").Checked).ToArray();
+
+        /// <summary>
+        /// Handles the test thread's messages, where the pipe and the timers hand their work, every
+        /// 100 ms until done or five seconds are up.
+        /// </summary>
+        private static void PumpUntil(Func<bool> done)
+        {
+            for (int wait = 0; wait < 50 && !done(); wait++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(100);
+            }
+        }
 
         /// <summary>
         /// Runs open, which shows a dialog of type T; once the dialog is up, read runs on it and
@@ -89,6 +103,18 @@ namespace CoffeeBuzz.Tests
             Item("Get Buzzed!").PerformClick();
             Assert.AreEqual(new[] { false, false, false }, TimedChecks());
             Assert.AreEqual("Get Buzzed!", Item("Get Buzzed!").Text);
+
+            // A timed buzz that runs out is Buzzed Out on the thread that built the tray: nothing
+            // changes before that thread handles its messages.
+            ToolStripMenuItem item30 = Item("Get a 30 Minute Buzz");
+            ((System.Timers.Timer)typeof(CoffeeBuzzKit.TimedBuzz).GetField("timer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(item30.Tag)).Interval = 100;
+            item30.PerformClick();
+            Thread.Sleep(1000);
+            Assert.AreEqual("No more Buzz ...", Item("Get Buzzed!").Text);
+            PumpUntil(() => !item30.Checked);
+            Assert.AreEqual(new[] { false, false, false }, TimedChecks());
+            Assert.AreEqual("Get Buzzed!", Item("Get Buzzed!").Text);
+            Assert.AreEqual(EXECUTION_STATE.ES_CONTINUOUS, HeldState());
         }
 
         [Test, Timeout(10000)]
@@ -103,13 +129,15 @@ namespace CoffeeBuzz.Tests
             }
             Program.Main(new string[0]);
             Thread.Sleep(1000);
+            Application.DoEvents();
             Assert.AreEqual("Get Buzzed!", Item("Get Buzzed!").Text);
 
             Program.Main(new[] { "/buzz" });
-            // The pipe buzzes on a pool thread; its balloon comes last.
-            for (int wait = 0; wait < 50 && Program.trayIcon.BalloonTipTitle != "Buzzed!"; wait++) Thread.Sleep(100);
+            // The pipe hands the buzz to the thread that built the tray; its balloon comes last.
+            PumpUntil(() => Program.trayIcon.BalloonTipTitle == "Buzzed!");
             Assert.AreEqual("Buzzed!", Program.trayIcon.BalloonTipTitle);
             Assert.AreEqual("No more Buzz ...", Item("Get Buzzed!").Text);
+            Assert.AreEqual(EXECUTION_STATE.ES_CONTINUOUS | EXECUTION_STATE.ES_SYSTEM_REQUIRED | EXECUTION_STATE.ES_DISPLAY_REQUIRED, HeldState());
         }
 
         [Test]
