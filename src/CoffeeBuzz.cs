@@ -77,14 +77,17 @@ namespace CoffeeBuzz
             // The whole mailto string is escaped so the spaces and slashes in subject and body
             // survive as a URI.
             email_Body.Click += (s, ev) => System.Diagnostics.Process.Start(Uri.EscapeUriString($"mailto:{email_Body.Text}?subject=Coffee Buzz - Feature Request/Feedback/Issue&body=Coffee Buzz is just awesome and/but I have a feature request/some feedback/an issue: "));
-            email_Body.MouseHover += (s, ev) => new ToolTip().SetToolTip(email_Body, "Email the developer");
+            // One ToolTip serves the three links and is disposed with the window's components.
+            this.components = new System.ComponentModel.Container();
+            ToolTip linkToolTip = new ToolTip(this.components);
+            email_Body.MouseHover += (s, ev) => linkToolTip.SetToolTip(email_Body, "Email the developer");
 
             // The leading "@" is taken out so the handle can be used as a URL path segment.
             twitter_Body.LinkClicked += (s, ev) => System.Diagnostics.Process.Start($"http://twitter.com/{twitter_Body.Text.Replace("@", "")}");
-            twitter_Body.MouseHover += (s, ev) => new ToolTip().SetToolTip(twitter_Body, "See what the developer gets up to and have a chat on Twitter");
+            twitter_Body.MouseHover += (s, ev) => linkToolTip.SetToolTip(twitter_Body, "See what the developer gets up to and have a chat on Twitter");
 
             web_Body.LinkClicked += (s, ev) => System.Diagnostics.Process.Start(web_Body.Text);
-            web_Body.MouseHover += (s, ev) => new ToolTip().SetToolTip(web_Body, "Visit the developers blog");
+            web_Body.MouseHover += (s, ev) => linkToolTip.SetToolTip(web_Body, "Visit the developers blog");
             
             closeBtn.Click += (s, ev) => this.Close();
 
