@@ -132,6 +132,8 @@ namespace CoffeeBuzz
             }
             else
             {
+                // A timer left from a buzz that is running already stops before the new one starts.
+                bTimer?.Dispose();
                 bTimer = new System.Timers.Timer(30000);
                 bTimer.Elapsed += (s, e) =>
                 {
