@@ -148,10 +148,10 @@ namespace CoffeeBuzz
 
             // The menu item is looked up by the key "Get Buzzed!", so that item's Name must keep
             // this exact value.
-            ToolStripMenuItem tsITem = (ToolStripMenuItem)Program.trayMenu.Items["Get Buzzed!"];
-            tsITem.Image = new Icon(CoffeeBuzz.Properties.Resources.CoffeeCup_Empty, 256, 256).ToBitmap();
-            tsITem.Text = "No more Buzz ...";
-            tsITem.ToolTipText = "Declare status of Buzzed Out! and allow the machine to sleep again";
+            ToolStripMenuItem buzzItem = (ToolStripMenuItem)Program.trayMenu.Items["Get Buzzed!"];
+            buzzItem.Image = new Icon(CoffeeBuzz.Properties.Resources.CoffeeCup_Empty, 256, 256).ToBitmap();
+            buzzItem.Text = "No more Buzz ...";
+            buzzItem.ToolTipText = "Declare status of Buzzed Out! and allow the machine to sleep again";
 
             Program.trayIcon.Icon = new Icon(CoffeeBuzz.Properties.Resources.CoffeeCup_Full, 256, 256);
 
@@ -161,12 +161,12 @@ namespace CoffeeBuzz
         {
             UnmanagedAPI.SetThreadExecutionState(UnmanagedAPI.EXECUTION_STATE.ES_CONTINUOUS);
             
-            ToolStripMenuItem tsITem = (ToolStripMenuItem)Program.trayMenu.Items["Get Buzzed!"];
-            tsITem.Image = new Icon(CoffeeBuzz.Properties.Resources.CoffeeCup_Full, 256, 256).ToBitmap();
+            ToolStripMenuItem buzzItem = (ToolStripMenuItem)Program.trayMenu.Items["Get Buzzed!"];
+            buzzItem.Image = new Icon(CoffeeBuzz.Properties.Resources.CoffeeCup_Full, 256, 256).ToBitmap();
             // Name and Tag hold the idle text and tooltip, so the item goes back to them when the
             // buzz ends.
-            tsITem.Text = tsITem.Name;
-            tsITem.ToolTipText = tsITem.Tag.ToString();
+            buzzItem.Text = buzzItem.Name;
+            buzzItem.ToolTipText = buzzItem.Tag.ToString();
             Program.trayIcon.Icon = new Icon(CoffeeBuzz.Properties.Resources.CoffeeCup_Empty, 256, 256);
 
             // The timer is only stopped and disposed while enabled; in every case the reference is
