@@ -91,10 +91,10 @@ namespace CoffeeBuzz
             
             closeBtn.Click += (s, ev) => this.Close();
 
-            System.ComponentModel.BackgroundWorker bwW = new System.ComponentModel.BackgroundWorker();
+            System.ComponentModel.BackgroundWorker changeLogWorker = new System.ComponentModel.BackgroundWorker();
             // The worker only marshals back to the UI thread to set the WebBrowser, which has to
             // be touched on the thread that created it.
-            bwW.DoWork += (s, ev) =>
+            changeLogWorker.DoWork += (s, ev) =>
             {
                 if (this.InvokeRequired)
                 {
@@ -105,7 +105,7 @@ namespace CoffeeBuzz
                     changeWindow.DocumentText = CoffeeBuzz.Properties.Resources.ChangeLog;
                 }
             };
-            bwW.RunWorkerAsync(changeWindow);
+            changeLogWorker.RunWorkerAsync(changeWindow);
             
             this.Icon = new Icon(CoffeeBuzz.Properties.Resources.CoffeeCup_Full, 64, 64);
 
