@@ -248,9 +248,9 @@ namespace CoffeeBuzz
             /// A single-shot timer; when it fires it calls BuzzedOut on the tray menu's thread, which
             /// clears the check mark and ends the buzz.
             /// </summary>
-            internal TimedBuzz(int expireTimeinMinutes)
+            internal TimedBuzz(int expireTimeInMinutes)
             {
-                this.expireTime = TimeSpan.FromMinutes(expireTimeinMinutes);
+                this.expireTime = TimeSpan.FromMinutes(expireTimeInMinutes);
                 this.timer = new System.Timers.Timer() { Interval = expireTime.TotalMilliseconds, AutoReset = false, Enabled = false, SynchronizingObject = Program.trayMenu };
                 this.timer.Elapsed += (s, e) => CoffeeBuzzKit.BuzzedOut();
             }
