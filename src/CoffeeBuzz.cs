@@ -122,7 +122,7 @@ namespace CoffeeBuzz
         #region Methods (Internal)
         internal static void Buzzed(string balloonText = "")
         {
-            UnmanagedAPI.EXECUTION_STATE commonStates = UnmanagedAPI.EXECUTION_STATE.PBT_APMRESUME;
+            UnmanagedAPI.EXECUTION_STATE commonStates = UnmanagedAPI.EXECUTION_STATE.ES_SYSTEM_REQUIRED | UnmanagedAPI.EXECUTION_STATE.ES_DISPLAY_REQUIRED;
 
             // On major version 6 and later one continuous call holds the machine awake until
             // cleared; older systems instead get the state re-sent every 30 seconds by a timer.
