@@ -281,7 +281,7 @@ namespace CoffeeBuzz
     internal class NamedPipe
     {
         #region Variables (Private)
-        private static string assemblyGuid;
+        private static string pipeName;
         #endregion
 
         #region Properties (Internal)
@@ -289,24 +289,24 @@ namespace CoffeeBuzz
         /// Built once and cached: assembly GUID plus user domain and name, so each signed-in user
         /// gets a separate pipe name.
         /// </summary>
-        internal static string AssemblyGuid
+        internal static string PipeName
         {
             get
             {
-                if (NamedPipe.assemblyGuid == null)
+                if (NamedPipe.pipeName == null)
                 {
                     // Throws if the assembly carries no GuidAttribute, since element 0 of the
                     // attribute array is read unconditionally.
-                    NamedPipe.assemblyGuid = $"{new Guid(((GuidAttribute)Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(GuidAttribute), false)[0]).Value).ToString()}_{Environment.UserDomainName}_{Environment.UserName}";
+                    NamedPipe.pipeName = $"{new Guid(((GuidAttribute)Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(GuidAttribute), false)[0]).Value).ToString()}_{Environment.UserDomainName}_{Environment.UserName}";
                 }
 
-                return NamedPipe.assemblyGuid;
+                return NamedPipe.pipeName;
             }
         }
         #endregion
 
         #region Constructors (Internal)
-        internal NamedPipe() : this(NamedPipe.AssemblyGuid) { }
+        internal NamedPipe() : this(NamedPipe.PipeName) { }
         internal NamedPipe(string pipeName)
         {
             // The pipe is read-only, async and allows the maximum number of server instances, so

@@ -24,7 +24,7 @@ namespace CoffeeBuzz
 
             // A copy that is running already for this user listens on the pipe: this start hands
             // it the buzz, if any, and leaves.
-            using (NamedPipeClientStream pipeClient = new NamedPipeClientStream(".", NamedPipe.AssemblyGuid, PipeDirection.Out))
+            using (NamedPipeClientStream pipeClient = new NamedPipeClientStream(".", NamedPipe.PipeName, PipeDirection.Out))
             {
                 try
                 {

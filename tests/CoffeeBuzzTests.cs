@@ -122,7 +122,7 @@ namespace CoffeeBuzz.Tests
         {
             new NamedPipe();
 
-            using (NamedPipeClientStream otherClient = new NamedPipeClientStream(".", NamedPipe.AssemblyGuid, PipeDirection.Out))
+            using (NamedPipeClientStream otherClient = new NamedPipeClientStream(".", NamedPipe.PipeName, PipeDirection.Out))
             {
                 otherClient.Connect(1000);
                 otherClient.WriteByte(7);
